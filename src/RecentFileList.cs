@@ -142,7 +142,9 @@ namespace WPLControlLib
                 if (key != null)
                 {
                     string name;
-                    foreach (string valueName in key.GetValueNames())
+                    // GetValueNames gives no set order, so the names are sorted to read the
+                    // entries in the order Store wrote them ("filename00" first).
+                    foreach (string valueName in key.GetValueNames().OrderBy(n => n.Length).ThenBy(n => n, System.StringComparer.Ordinal))
                     {
                         // A value that is not a string makes this cast throw, and the catch below
                         // then ends the load with whatever entries were read so far.

@@ -172,11 +172,13 @@ namespace WPLControlLib
             if (read)
             {
                 recent.Clear();
-                foreach (string item in combobox.Items)
+                // Add puts each name on top and drops an earlier copy, so the items go in from
+                // the last one and the text goes in once, last.
+                for (int i = combobox.Items.Count - 1; i >= 0; i--)
                 {
-                    recent.Add(item);
+                    recent.Add((string)combobox.Items[i]);
                 }
-                recent.Insert(0, combobox.Text);
+                recent.Add(combobox.Text);
             }
             else
             {

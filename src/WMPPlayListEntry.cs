@@ -24,13 +24,9 @@ namespace WPLControlLib
             set
             {
                 mediaSource = value;
-                int sep;
-                // Only a separator after the first character yields a file name, so "Music\a.mp3"
-                // gives "a.mp3" while "a.mp3" or "\a.mp3" gives empty. The value must not be null.
-                if ((sep = mediaSource.LastIndexOf(Path.DirectorySeparatorChar)) > 0)
-                    Filename = mediaSource.Substring(sep + 1);
-                else
-                    Filename = string.Empty;
+                // The part after the last separator, or the whole src when it has none, so
+                // "Music\a.mp3" and "a.mp3" both give "a.mp3". The value must not be null.
+                Filename = mediaSource.Substring(mediaSource.LastIndexOf(Path.DirectorySeparatorChar) + 1);
             }
         }
 

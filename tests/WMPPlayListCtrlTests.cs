@@ -149,5 +149,19 @@ namespace WPLControlLib.Tests
             Assert.True(Find<RadioButton>(restarted, "radioButtonBasedOnFilename").Checked);
             Assert.Equal(Folder, Find<ComboBox>(restarted, "comboBoxFolder").Text);
         }
+
+        [Fact]
+        public void RestartShowsTheLastUsedFileListedOnce()
+        {
+            Find<ComboBox>(Start(), "comboBoxFile").Text = "mix.wpl";
+            Find<ComboBox>(Start(), "comboBoxFile").Text = "other.wpl";
+            Start();
+
+            ComboBox files = Find<ComboBox>(Start(), "comboBoxFile");
+
+            Assert.Equal("other.wpl", files.Text);
+            Assert.Equal(new[] { "other.wpl", "mix.wpl" }, files.Items.Cast<string>().Take(2));
+            Assert.Single(files.Items.Cast<string>(), "other.wpl");
+        }
     }
 }

@@ -30,11 +30,11 @@ namespace WPLControlLib.Tests
         public void RemoveDoublesComparesTheKeyOfEachModeIgnoringCase()
         {
             string wpl = WritePlayList("mix.wpl", "<media src=\"a/x.mp3\"/>", "<media src=\"b/x.mp3\"/>",
-                "<media src=\"A/X.mp3\"/>");
+                "<media src=\"A/X.mp3\"/>", "<media src=\"y.mp3\"/>", "<media src=\"z.mp3\"/>");
 
-            Assert.Equal(new[] { "a/x.mp3", "b/x.mp3" }, RemoveDoubles(wpl, WMPRemoveDoubleType.BasedOnLocation));
-            Assert.Equal(new[] { "a/x.mp3" }, RemoveDoubles(wpl, WMPRemoveDoubleType.BasedOnFilename));
-            Assert.Equal(new[] { "a/x.mp3" }, RemoveDoubles(wpl, WMPRemoveDoubleType.BasedOnTrackTitle));
+            Assert.Equal(new[] { "a/x.mp3", "b/x.mp3", "y.mp3", "z.mp3" }, RemoveDoubles(wpl, WMPRemoveDoubleType.BasedOnLocation));
+            Assert.Equal(new[] { "a/x.mp3", "y.mp3", "z.mp3" }, RemoveDoubles(wpl, WMPRemoveDoubleType.BasedOnFilename));
+            Assert.Equal(new[] { "a/x.mp3", "y.mp3", "z.mp3" }, RemoveDoubles(wpl, WMPRemoveDoubleType.BasedOnTrackTitle));
         }
 
         [Fact]
