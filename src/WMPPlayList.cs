@@ -154,6 +154,9 @@ namespace WPLControlLib
             RemoveEntries(entry => !keys.Add(GetDoubleKey(entry, type)));
         }
 
+        /// <summary>
+        /// Clears the tid and cid attributes of every entry.
+        /// </summary>
         public void RemoveTIDAndCIS()
         {
             foreach (WMPPlayListEntry entry in entries)
