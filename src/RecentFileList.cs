@@ -173,6 +173,7 @@ namespace WPLControlLib
                     }
 
                     while (this.Count > this.ListLimit) RemoveAt(this.ListLimit);
+                    key.Close();
                 }
             }
             catch
@@ -219,6 +220,7 @@ namespace WPLControlLib
 					key.SetValue("filename" + index.ToString("D2", format), s);
 					++index;
 				}
+				key.Close();
 			}
 			catch
 			{
@@ -242,14 +244,9 @@ namespace WPLControlLib
         /// <param name="name">Filename to add to the list</param>
         public void Add(string name)
         {
-            // first remove the name, if it is already part of the list
-            Remove(name);
-
-            // then add the name to the top
+            // convert the name as the stored entries are converted
             switch (this.StringConvert)
             {
-                // The name is converted only after Remove has run, so the duplicate match uses the
-                // caller's spelling together with the CaseSensitive flag.
                 case STRINGCONVERT.ToLower:
                     {
                         name = name.ToLower();
@@ -261,6 +258,9 @@ namespace WPLControlLib
                         break;
                     }
             }
+
+            // then remove the name, if it is already part of the list
+            Remove(name);
 
             // Index 0 is the most recent entry; the loop below trims the oldest entries from the
             // end.

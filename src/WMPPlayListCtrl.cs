@@ -83,6 +83,7 @@ namespace WPLControlLib
                             removeType = WMPRemoveDoubleType.BasedOnFilename;
                             break;
                     }
+                    key.Close();
                 }
             }
             catch
@@ -120,6 +121,7 @@ namespace WPLControlLib
                         key.SetValue("BasedOnFilename", (int)WMPRemoveDoubleType.BasedOnFilename);
                     else
                         key.SetValue("BasedOnFilename", (int)WMPRemoveDoubleType.BasedOnLocation);
+                    key.Close();
                 }
             }
             catch
@@ -245,9 +247,10 @@ namespace WPLControlLib
             if (open.ShowDialog(this) == DialogResult.OK)
             {
                 comboBoxFile.Text = open.FileName;
-                // The chosen file goes to the front of the recent list. WriteRegistry then
-                // rebuilds that list from the combo items and the current text.
-                fileSelection.Insert(0, open.FileName);                
+                // The chosen file goes to the front of the combo items, from which WriteRegistry
+                // rebuilds the recent list with the current text on top.
+                comboBoxFile.Items.Remove(open.FileName);
+                comboBoxFile.Items.Insert(0, open.FileName);
                 WriteRegistry();
             }
         }
@@ -262,7 +265,8 @@ namespace WPLControlLib
             if (folder.ShowDialog(this) == DialogResult.OK)
             {                
                 comboBoxFolder.Text = folder.SelectedPath;
-                folderSelection.Insert(0, folder.SelectedPath);
+                comboBoxFolder.Items.Remove(folder.SelectedPath);
+                comboBoxFolder.Items.Insert(0, folder.SelectedPath);
                 WriteRegistry();
             }
         }
@@ -470,10 +474,11 @@ namespace WPLControlLib
 
         /// <summary>
         /// Runs on the UI thread, apart from the worker, and overwrites the selected file in place.
+        /// It does nothing while the worker runs, as the worker may be writing the same file.
         /// </summary>
         private void buttonShuffle_Click(object sender, EventArgs e)
         {
-            if (File.Exists(comboBoxFile.Text))
+            if (File.Exists(comboBoxFile.Text) && !backgroundWorker.IsBusy)
             {
                 WMPPlayList wpl = new WMPPlayList(comboBoxFile.Text);
                 wpl.Shuffle();

@@ -24,6 +24,7 @@ namespace WPLControlLib
             set
             {
                 mediaSource = value;
+                trackTitle = null;
                 // The part after the last separator, or the whole src when it has none, so
                 // "Music\a.mp3" and "a.mp3" both give "a.mp3". The value must not be null.
                 Filename = mediaSource.Substring(mediaSource.LastIndexOf(Path.DirectorySeparatorChar) + 1);
@@ -71,8 +72,8 @@ namespace WPLControlLib
         /// </summary>
         public WMPPlayListEntry(XmlReader reader)
         {
-            // A missing src attribute gives null here, which the src setter cannot take.
-            this.src = reader.GetAttribute("src");
+            // A missing src attribute is taken as an empty src, as the src setter cannot take null.
+            this.src = reader.GetAttribute("src") ?? string.Empty;
             this.cid = reader.GetAttribute("cid");
             this.tid = reader.GetAttribute("tid");
         }
@@ -91,7 +92,7 @@ namespace WPLControlLib
         /// </summary>
         public string GetTrackTitle()
         {
-            // The first title found is kept, so a later src change does not refresh it.
+            // The title found is kept until src changes.
             if (trackTitle != null)
                 return trackTitle;
 

@@ -151,6 +151,33 @@ namespace WPLControlLib.Tests
         }
 
         [Fact]
+        public void BrowsedFilesStayInTheRecentList()
+        {
+            string one = WritePlayList("one.wpl"), two = WritePlayList("two.wpl");
+            WMPPlayListCtrl control = Start();
+            // The dialog opens in the folder of the file in the box.
+            Find<ComboBox>(control, "comboBoxFile").Text = one;
+            foreach (string file in new[] { one, two })
+            {
+                // Under Mono the file dialog is a Form, with the focus in its file name box.
+                System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 100 };
+                timer.Tick += (sender, e) =>
+                {
+                    foreach (Form dialog in Application.OpenForms.Cast<Form>().Where(f => f != form).ToArray())
+                    {
+                        timer.Stop();
+                        dialog.ActiveControl.Text = file;
+                        dialog.AcceptButton.PerformClick();
+                    }
+                };
+                timer.Start();
+                Find<Button>(control, "buttonBrowseSingleFile").PerformClick();
+            }
+
+            Assert.Equal(new[] { two, one }, Find<ComboBox>(Start(), "comboBoxFile").Items.Cast<string>().Take(2));
+        }
+
+        [Fact]
         public void RestartShowsTheLastUsedFileListedOnce()
         {
             Find<ComboBox>(Start(), "comboBoxFile").Text = "mix.wpl";
