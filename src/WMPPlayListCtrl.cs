@@ -66,8 +66,8 @@ namespace WPLControlLib
                     checkBoxRemoveDoubles.Checked = (int)key.GetValue("RemoveDoubles", 1) != 0;
                     checkBoxRemoveNonFiles.Checked = (int)key.GetValue("RemoveNonFiles", 1) != 0;                    
                     // The value named BasedOnFilename holds the duplicate mode as the integer of
-                    // WMPRemoveDoubleType, whichever mode it is. The default is 1.
-                    int remove = (int)key.GetValue("BasedOnFilename", 1);
+                    // WMPRemoveDoubleType, whichever mode it is. The default is BasedOnLocation.
+                    int remove = (int)key.GetValue("BasedOnFilename", (int)WMPRemoveDoubleType.BasedOnLocation);
                     switch (remove)
                     {
                         case (int)WMPRemoveDoubleType.BasedOnTrackTitle:
