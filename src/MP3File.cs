@@ -160,7 +160,7 @@ namespace WPLControlLib
                 if (trackNum.Length != 0)
                 {
                     int tmp = 0;
-                    Int32.TryParse(folder.GetDetailsOf(folderitem, nTrackNumTag), out tmp);
+                    Int32.TryParse(trackNum, out tmp);
                     this.TrackNumber = tmp;
                 }
 
