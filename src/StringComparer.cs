@@ -1,10 +1,7 @@
 namespace WPLControlLib
 {
     using System;
-    using System.Collections;
     using System.Collections.Generic;
-    using System.Runtime.Versioning;
-    using System.Security.Permissions;
 
     //
     // This class implements a set of methods for comparing strings.
